@@ -1,0 +1,13 @@
+using System;
+
+namespace SybeVo.Windows.Forms.Palette
+{
+	public class ElementClickEventArgs : EventArgs
+	{
+		/// <summary>
+		/// Position of the clicked swatch within its palette.
+		/// </summary>
+		public int		Index;
+	}
+	public delegate void ElementClickEventHandler(object sender,ElementClickEventArgs e);
+}
