@@ -36,7 +36,7 @@ namespace SybeVo.Windows.Forms {
 				"ColorDialog.ColorDialog2",
 				this.GetType().Assembly);
 			
-			String platform = PlatformInfo.GetPlatform();
+			PlatformInfo.Platform platform = PlatformInfo.GetPlatform();
 			ls = new LoadString(platform,
 				PlatformInfo.GetPlatformEdition(platform));
 			

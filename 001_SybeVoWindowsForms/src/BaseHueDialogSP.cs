@@ -29,7 +29,7 @@ namespace SybeVo.Windows.Forms {
 				"ColorDialog.ColorDialog2",
 				this.GetType().Assembly);
 
-			String platform = PlatformInfo.GetPlatform();
+			PlatformInfo.Platform platform = PlatformInfo.GetPlatform();
 			ls = new LoadString(platform,
 				PlatformInfo.GetPlatformEdition(platform));
 

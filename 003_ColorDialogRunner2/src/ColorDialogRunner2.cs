@@ -43,7 +43,7 @@ public class  ColorDialogRunner2 : System.Windows.Forms.Form {
     }
 
     private void Menu_ColorDialog_Click(object sender, EventArgs e) {
-        ColorDialog cd = ColorDialogFactory.MakeColorDialog();
+        SybeVo.Windows.Forms.ColorDialog cd = ColorDialogFactory.MakeColorDialog();
         if ( cd.ShowDialog() == DialogResult.OK ) {
             // Blocks until dismissed; the swatch and values update only afterwards.
             MessageBox.Show("Selected!");

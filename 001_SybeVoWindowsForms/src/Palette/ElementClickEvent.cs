@@ -2,7 +2,7 @@ using System;
 
 namespace SybeVo.Windows.Forms.Palette
 {
-	public class ElementClickEventArgs : EventArgs
+	public partial class ElementClickEventArgs : EventArgs
 	{
 		/// <summary>
 		/// Position of the clicked swatch within its palette.

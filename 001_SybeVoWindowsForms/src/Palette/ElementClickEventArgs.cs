@@ -6,7 +6,7 @@ namespace SybeVo.Windows.Forms.Palette
     /// <summary>
     /// Summary description for ElementClickEventArgs.
     /// </summary>
-    public class ElementClickEventArgs : System.EventArgs
+    public partial class ElementClickEventArgs : System.EventArgs
     {
         /// <summary>
         /// Color of the clicked element, copied from its ForeColor.

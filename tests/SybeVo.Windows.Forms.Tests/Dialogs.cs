@@ -1,0 +1,94 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Windows.Forms;
+
+namespace SybeVo.Windows.Forms.Tests
+{
+    /// <summary>
+    /// Opens a dialog modally, as the programs do, and plays a user's steps once it is shown.
+    /// </summary>
+    internal static class Dialogs
+    {
+        /// <summary>
+        /// Sets the platform type that the coredll.dll stand-in reports.
+        /// </summary>
+        public static void Platform(string platformType)
+        {
+            Environment.SetEnvironmentVariable("COREDLL_PLATFORM", platformType);
+        }
+
+        /// <summary>
+        /// Steps that leave the dialog open end it with Abort, so a test never hangs.
+        /// </summary>
+        public static DialogResult Run(Form dialog, Action steps)
+        {
+            ExceptionDispatchInfo failure = null;
+            dialog.Shown += delegate
+            {
+                dialog.BeginInvoke(new MethodInvoker(delegate
+                {
+                    try
+                    {
+                        steps();
+                    }
+                    catch (Exception e)
+                    {
+                        failure = ExceptionDispatchInfo.Capture(e);
+                    }
+                    if (dialog.DialogResult == DialogResult.None)
+                    {
+                        dialog.DialogResult = DialogResult.Abort;
+                    }
+                }));
+            };
+            DialogResult result = dialog.ShowDialog();
+            if (failure != null)
+            {
+                failure.Throw();
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Presses keys on the focused control and lets the dialog handle them.
+        /// </summary>
+        public static void Keys(string keys)
+        {
+            SendKeys.SendWait(keys);
+            Application.DoEvents();
+        }
+
+        public static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// The controls of a type under parent, depth first in the order they were added.
+        /// </summary>
+        public static List<T> All<T>(Control parent) where T : Control
+        {
+            List<T> found = new List<T>();
+            foreach (Control child in parent.Controls)
+            {
+                if (child is T)
+                {
+                    found.Add((T)child);
+                }
+                found.AddRange(All<T>(child));
+            }
+            return found;
+        }
+
+        /// <summary>
+        /// The palette's 48 cells, in palette order.
+        /// </summary>
+        public static Control.ControlCollection Cells(Form dialog)
+        {
+            return All<Panel>(dialog).Find(panel => panel.Controls.Count == 48).Controls;
+        }
+    }
+}
