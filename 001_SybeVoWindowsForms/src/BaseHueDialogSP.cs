@@ -142,17 +142,17 @@ namespace SybeVo.Windows.Forms {
 			this.BaseHue_TypicalColor.Font = this.Font;
 			this.BaseHue_Value.Font = this.Font;
 			
-			// 前回使用した色相からCombBoxによる色選択を設定
-			this.BaseHue_Value.Text = this.Index.ToString();
-
 			// フォームの対応
 			this.SetForm();
 			this.Update();
 
-			// Setting 1 then 0 forces SelectedIndexChanged, which paints the swatch; this also
-			// moves the selection to hue 0, replacing the index shown just above.
+			// Setting 1 then 0 forces SelectedIndexChanged, which paints the swatch even when the
+			// index handed in is 0.
 			this.BaseHue_Value.SelectedIndex = 1;
 			this.BaseHue_Value.SelectedIndex = 0;
+
+			// 前回使用した色相からCombBoxによる色選択を設定
+			this.BaseHue_Value.Text = this.Index.ToString();
 			this.BaseHue_TypicalColor.Focus();
 		}
 		

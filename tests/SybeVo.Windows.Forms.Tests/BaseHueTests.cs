@@ -49,5 +49,24 @@ namespace SybeVo.Windows.Forms.Tests
                 Assert.Equal(baseHue.Get(300), bhd.Color);
             }
         }
+
+        [Fact]
+        public void SmartphoneDialogOpensAtTheIndexHandedIn()
+        {
+            Dialogs.Platform("SmartPhone");
+            using (BaseHueDialog bhd = BaseHueDialogFactory.MakeColorDialog())
+            {
+                bhd.Index = 300;
+                DialogResult result = Dialogs.Run(bhd, () =>
+                {
+                    Assert.Equal("300", Dialogs.All<ComboBox>(bhd).Find(box => box.Items.Count == 512).Text);
+                    Assert.Equal(baseHue.Get(300), Dialogs.All<Panel>(bhd)[0].BackColor);
+                    bhd.Menu.MenuItems[0].PerformClick();
+                });
+                Assert.Equal(DialogResult.OK, result);
+                Assert.Equal(300, bhd.Index);
+                Assert.Equal(baseHue.Get(300), bhd.Color);
+            }
+        }
     }
 }
