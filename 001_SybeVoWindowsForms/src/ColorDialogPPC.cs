@@ -45,7 +45,8 @@ namespace SybeVo.Windows.Forms
 			this.CustomPalette.Parent	= this;
 
 			//	Dummy ColorDialogPPC.TextBox 
-			this.DummyBox.Visible	= false;
+			// Visible but 0 x 0: out of sight, and still able to take focus.
+			this.DummyBox.Size	= new Size(0, 0);
 			this.DummyBox.Multiline	= true;
 			this.DummyBox.AcceptsReturn	= true;
             this.DummyBox.LostFocus += new System.EventHandler(DummyBox_LostFocus);

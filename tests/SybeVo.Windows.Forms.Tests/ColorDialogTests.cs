@@ -62,5 +62,27 @@ namespace SybeVo.Windows.Forms.Tests
                 Assert.Equal(Color.FromArgb(0, 130, 132).ToArgb(), cd.Color.ToArgb());
             }
         }
+
+        [Fact]
+        public void PocketPCPaletteKeysMoveTheFocusAndReturnSelects()
+        {
+            Dialogs.Platform("PocketPC");
+            using (ColorDialog cd = ColorDialogFactory.MakeColorDialog())
+            {
+                Assert.Equal(DialogResult.OK, Dialogs.Run(cd, () => Dialogs.Keys(cd, Keys.Right, Keys.Right, Keys.Down, Keys.Return)));
+                Assert.Equal(Color.FromArgb(128, 255, 0).ToArgb(), cd.Color.ToArgb());
+            }
+            using (ColorDialog cd = ColorDialogFactory.MakeColorDialog())
+            {
+                DialogResult result = Dialogs.Run(cd, () =>
+                {
+                    Dialogs.Keys(cd, Keys.Left);
+                    Assert.True(Dialogs.All<NumericUpDown>(cd)[2].ContainsFocus);
+                    Dialogs.Keys(cd, Keys.Right, Keys.Return);
+                });
+                Assert.Equal(DialogResult.OK, result);
+                Assert.Equal(Color.FromArgb(255, 128, 128).ToArgb(), cd.Color.ToArgb());
+            }
+        }
     }
 }

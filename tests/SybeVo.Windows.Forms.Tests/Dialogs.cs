@@ -11,6 +11,9 @@ namespace SybeVo.Windows.Forms.Tests
     /// </summary>
     internal static class Dialogs
     {
+        private const int WM_KEYDOWN = 0x100;
+        private const int WM_KEYUP = 0x101;
+
         /// <summary>
         /// Sets the platform type that the coredll.dll stand-in reports.
         /// </summary>
@@ -52,12 +55,25 @@ namespace SybeVo.Windows.Forms.Tests
         }
 
         /// <summary>
-        /// Presses keys on the focused control and lets the dialog handle them.
+        /// Presses each key on the innermost focused control, through the key messages that the loop
+        /// hands it, and lets the dialog handle them.
         /// </summary>
-        public static void Keys(string keys)
+        public static void Keys(Form dialog, params Keys[] keys)
         {
-            SendKeys.SendWait(keys);
-            Application.DoEvents();
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (Keys key in keys)
+            {
+                foreach (int message in new[] { WM_KEYDOWN, WM_KEYUP })
+                {
+                    Control focused = All<Control>(dialog).FindLast(control => control.Focused);
+                    Message m = Message.Create(focused.Handle, message, (IntPtr)key, IntPtr.Zero);
+                    if (focused.PreProcessControlMessage(ref m) != PreProcessControlState.MessageProcessed)
+                    {
+                        wndProc.Invoke(focused, new object[] { m });
+                    }
+                    Application.DoEvents();
+                }
+            }
         }
 
         public static void Click(Control control)
