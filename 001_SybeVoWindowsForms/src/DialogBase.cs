@@ -49,6 +49,10 @@ namespace SybeVo.Windows.Forms
             }
             LogicalPixel = new Size(GetLogicalPixelX(), GetLogicalPixelY());
 
+            //デバイスと同じく画面の作業領域を覆う
+            StartPosition = FormStartPosition.Manual;
+            Bounds = Screen.PrimaryScreen.WorkingArea;
+
             //幅と高さ 
             int width = Screen.PrimaryScreen.Bounds.Width;
             int height = Screen.PrimaryScreen.Bounds.Height;

@@ -26,6 +26,26 @@ namespace SybeVo.Windows.Forms.Tests
         }
 
         [Fact]
+        public void DialogsCoverTheScreensWorkingAreaFromItsTopLeft()
+        {
+            Rectangle screen = Screen.PrimaryScreen.WorkingArea;
+            foreach (string platform in new[] { "PocketPC", "SmartPhone" })
+            {
+                Dialogs.Platform(platform);
+                foreach (Form dialog in new Form[] { ColorDialogFactory.MakeColorDialog(), BaseHueDialogFactory.MakeColorDialog() })
+                {
+                    using (dialog)
+                    {
+                        Rectangle shown = Rectangle.Empty;
+                        Dialogs.Run(dialog, () => shown = dialog.Bounds);
+                        Assert.Equal(screen.Location, shown.Location);
+                        Assert.True(shown.Contains(screen), dialog.GetType().Name + " " + shown);
+                    }
+                }
+            }
+        }
+
+        [Fact]
         public void PaletteSwatchClickReturnsItsColorAndCancelReturnsEmpty()
         {
             Dialogs.Platform("SmartPhone");
