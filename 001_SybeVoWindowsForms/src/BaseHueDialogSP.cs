@@ -100,6 +100,7 @@ namespace SybeVo.Windows.Forms {
 			for (int i = 0; i < 512; i++) {
 				this.BaseHue_Value.Items.Add(i);
 			}
+			this.BaseHue_Value.DropDownStyle = ComboBoxStyle.DropDownList;
 			this.BaseHue_Value.SelectedIndexChanged +=
 				new System.EventHandler(BaseHue_Value_SelectedIndexChanged);
 			this.BaseHue_Value.Font = new Font(
@@ -162,11 +163,9 @@ namespace SybeVo.Windows.Forms {
 		private void Form_Closing(Object sender, System.ComponentModel.CancelEventArgs e) {
 			switch (DialogResult) {
 				case DialogResult.OK:
-					// The swatch colour is only set by SelectedIndexChanged, so it can lag the
-					// Text if a number was typed.
+					// The list is select-only, so Text is always one of its numbers and the
+					// swatch shows that number's color.
 					Color = this.SampleColor.BackColor;
-					// Text must parse as an integer; a non-numeric entry makes Convert.ToInt32
-					// throw here.
 					Index = Convert.ToInt32(this.BaseHue_Value.Text);
 					break;
 				case DialogResult.Cancel:

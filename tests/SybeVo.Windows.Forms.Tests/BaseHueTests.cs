@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Xunit;
@@ -47,6 +48,28 @@ namespace SybeVo.Windows.Forms.Tests
                 Assert.Equal(DialogResult.OK, result);
                 Assert.Equal(300, bhd.Index);
                 Assert.Equal(baseHue.Get(300), bhd.Color);
+            }
+        }
+
+        [Fact]
+        public void SmartphoneNumberListReturnsTheNumberItShowsAndItsColor()
+        {
+            Dialogs.Platform("SmartPhone");
+            using (BaseHueDialog bhd = BaseHueDialogFactory.MakeColorDialog())
+            {
+                DialogResult result = Dialogs.Run(bhd, () =>
+                {
+                    List<ComboBox> lists = Dialogs.All<ComboBox>(bhd);
+                    lists.Find(box => box.Items.Count == 14).SelectedIndex = 1;	// Green, 341
+                    ComboBox numbers = lists.Find(box => box.Items.Count == 512);
+                    numbers.Focus();
+                    Dialogs.Type(bhd, "5x");	// 5 moves on to the next number that starts with it
+                    Assert.Equal("500", numbers.Text);
+                    bhd.Menu.MenuItems[0].PerformClick();
+                });
+                Assert.Equal(DialogResult.OK, result);
+                Assert.Equal(500, bhd.Index);
+                Assert.Equal(baseHue.Get(500), bhd.Color);
             }
         }
 

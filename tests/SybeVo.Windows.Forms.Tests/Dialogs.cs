@@ -13,6 +13,7 @@ namespace SybeVo.Windows.Forms.Tests
     {
         private const int WM_KEYDOWN = 0x100;
         private const int WM_KEYUP = 0x101;
+        private const int WM_CHAR = 0x102;
 
         /// <summary>
         /// Sets the platform type that the coredll.dll stand-in reports.
@@ -60,20 +61,34 @@ namespace SybeVo.Windows.Forms.Tests
         /// </summary>
         public static void Keys(Form dialog, params Keys[] keys)
         {
-            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
             foreach (Keys key in keys)
             {
-                foreach (int message in new[] { WM_KEYDOWN, WM_KEYUP })
-                {
-                    Control focused = All<Control>(dialog).FindLast(control => control.Focused);
-                    Message m = Message.Create(focused.Handle, message, (IntPtr)key, IntPtr.Zero);
-                    if (focused.PreProcessControlMessage(ref m) != PreProcessControlState.MessageProcessed)
-                    {
-                        wndProc.Invoke(focused, new object[] { m });
-                    }
-                    Application.DoEvents();
-                }
+                Send(dialog, WM_KEYDOWN, (int)key);
+                Send(dialog, WM_KEYUP, (int)key);
             }
+        }
+
+        /// <summary>
+        /// Types each character on the innermost focused control, as the character message that follows its key.
+        /// </summary>
+        public static void Type(Form dialog, string text)
+        {
+            foreach (char c in text)
+            {
+                Send(dialog, WM_CHAR, c);
+            }
+        }
+
+        private static void Send(Form dialog, int message, int wParam)
+        {
+            Control focused = All<Control>(dialog).FindLast(control => control.Focused);
+            Message m = Message.Create(focused.Handle, message, (IntPtr)wParam, IntPtr.Zero);
+            if (focused.PreProcessControlMessage(ref m) != PreProcessControlState.MessageProcessed)
+            {
+                typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(focused, new object[] { m });
+            }
+            Application.DoEvents();
         }
 
         public static void Click(Control control)
