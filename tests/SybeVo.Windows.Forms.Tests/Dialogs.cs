@@ -14,6 +14,7 @@ namespace SybeVo.Windows.Forms.Tests
         private const int WM_KEYDOWN = 0x100;
         private const int WM_KEYUP = 0x101;
         private const int WM_CHAR = 0x102;
+        private static readonly MethodInfo WndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
 
         /// <summary>
         /// Sets the platform type that the coredll.dll stand-in reports.
@@ -85,8 +86,7 @@ namespace SybeVo.Windows.Forms.Tests
             Message m = Message.Create(focused.Handle, message, (IntPtr)wParam, IntPtr.Zero);
             if (focused.PreProcessControlMessage(ref m) != PreProcessControlState.MessageProcessed)
             {
-                typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(focused, new object[] { m });
+                WndProc.Invoke(focused, new object[] { m });
             }
             Application.DoEvents();
         }
