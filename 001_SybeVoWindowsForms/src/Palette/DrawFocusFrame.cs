@@ -36,12 +36,14 @@ namespace SybeVo.Windows.Forms.Palette
         /// </summary>
         public void Draw(IPaletteElement element, Graphics g)
         {
+            Pen pen = new Pen(FrameColor); // border color
             for (int i=0; i<Size; i++)
             {
                 g.DrawRectangle(
-                    new Pen(FrameColor), // border color
+                    pen,
                     X+i,Y+i,Width-(i+i),Height-(i+i)); //border stile
             }
+            pen.Dispose();
         }
     }
 }

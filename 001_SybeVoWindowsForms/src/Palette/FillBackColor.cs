@@ -34,6 +34,7 @@ namespace SybeVo.Windows.Forms.Palette
         {
             SolidBrush brushFore = new SolidBrush(BackColor);
             g.FillRectangle(brushFore, 0, 0, element.Width, element.Height);
+            brushFore.Dispose();
         }
     }
 }

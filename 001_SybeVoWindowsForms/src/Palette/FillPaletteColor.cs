@@ -44,14 +44,17 @@ namespace SybeVo.Windows.Forms.Palette
         {
             SolidBrush brushFore = new SolidBrush(element.ForeColor);
             g.FillRectangle(brushFore, X, Y, Width, Height);
+            brushFore.Dispose();
             if (!(Color.Empty).Equals(BorderColor))
             {
+                Pen pen = new Pen(BorderColor); // border color
                 for (int i=0; i<BorderSize; i++)
                 {
                     g.DrawRectangle(
-                        new Pen(BorderColor), // border color
+                        pen,
                         X+i,Y+i,Width-(i+i),Height-(i+i)); //border stile
                 }
+                pen.Dispose();
             }
         }
     }

@@ -230,7 +230,9 @@ namespace SybeVo.Windows.Forms.Palette
             {
                 GotFocusDrawer[i].Draw(this, g);
             }
-            CreateGraphics().DrawImage(buf, 0, 0);
+            Graphics dc = CreateGraphics();
+            dc.DrawImage(buf, 0, 0);
+            dc.Dispose();
             buf.Dispose();
             g.Dispose();
             Update(); 
@@ -248,7 +250,9 @@ namespace SybeVo.Windows.Forms.Palette
             {
                 LostFocusDrawer[i].Draw(this, g);
             }
-            CreateGraphics().DrawImage(buf, 0, 0);
+            Graphics dc = CreateGraphics();
+            dc.DrawImage(buf, 0, 0);
+            dc.Dispose();
             buf.Dispose();
             g.Dispose();
             Update(); 
