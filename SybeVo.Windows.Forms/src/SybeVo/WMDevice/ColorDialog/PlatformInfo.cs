@@ -128,17 +128,17 @@ namespace SybeVo.WMDevice.ColorDialog
         public static string GetOEMInfo() 
 		{
             const uint SPI_GETOEMINFO = 258;
-            byte[] testFoo = new byte[128];
-            int size = testFoo.Length;
+            byte[] oemInfo = new byte[128];
+            int size = oemInfo.Length;
             
             // Stores the buffer length in the first four bytes before the call.
-            BitConverter.GetBytes(size).CopyTo(testFoo , 0);
+            BitConverter.GetBytes(size).CopyTo(oemInfo , 0);
 			try 
 			{            
 				SystemParametersInfo(
 					SPI_GETOEMINFO,
 					(uint)size,
-					testFoo, 
+					oemInfo, 
 					0);
 			}
 			catch
@@ -149,7 +149,7 @@ namespace SybeVo.WMDevice.ColorDialog
             
             // Decodes the whole buffer as UTF-16, at most 64 characters, and drops the null
             // padding.
-            return (Encoding.Unicode.GetString(testFoo, 0, size).ToString()).Replace("\0", "");
+            return Encoding.Unicode.GetString(oemInfo, 0, size).Replace("\0", "");
         }
 	}
 }
