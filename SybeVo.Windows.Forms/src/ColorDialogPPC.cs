@@ -319,7 +319,7 @@ namespace SybeVo.Windows.Forms
 		{
 			// This assumes cc.Selection has the same order and at least as many entries as the 16
 			// names added to the combo box.
-			Color c = (Color)this.cc.Selection[this.Color_Selector.SelectedIndex];
+			Color c = this.cc.Selection[this.Color_Selector.SelectedIndex];
 
 			// Each Value change fires Color_Change, so the sample is refreshed here up to three
 			// times.
