@@ -15,13 +15,11 @@ namespace SybeVo.Windows.Forms
                 = SybeVo.WMDevice.ColorDialog.PlatformInfo.GetPlatform();
             if(p == SybeVo.WMDevice.ColorDialog.PlatformInfo.Platform.Smartphone)
             {
-                ColorDialog cd = new ColorDialog();
-                return cd;
+                return new ColorDialog();
             }
             else
             {
-                ColorDialogPPC cd = new ColorDialogPPC();
-                return cd;
+                return new ColorDialogPPC();
             }
         }
     }
