@@ -267,9 +267,6 @@ namespace SybeVo.Windows.Forms {
 			rc = System.Windows.Forms.Screen.PrimaryScreen.Bounds;
 			w = rc.Width;
 			
-			rc = System.Windows.Forms.Screen.PrimaryScreen.WorkingArea;
-			
-			rc = System.Windows.Forms.Screen.PrimaryScreen.Bounds;
 			// Portrait when the screen is taller than it is wide; every size below is a base pixel
 			// count multiplied by DisplayExpand, 1 or 2 matching the 206x22 or 412x44 bar images.
 			if(rc.Height > System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width) {

@@ -196,9 +196,6 @@ namespace SybeVo.Windows.Forms {
 			rc = System.Windows.Forms.Screen.PrimaryScreen.Bounds;
 			w = rc.Width;
 
-			rc = System.Windows.Forms.Screen.PrimaryScreen.Bounds;
-			
-			rc = System.Windows.Forms.Screen.PrimaryScreen.Bounds;
 			// Both branches produce the same layout: full-width controls with a 10-pixel margin on
 			// each side, stacked top to bottom.
 			if(rc.Height > System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width) {
