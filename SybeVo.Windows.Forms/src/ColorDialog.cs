@@ -242,7 +242,7 @@ namespace SybeVo.Windows.Forms
             int screenWidth;
             int screenHeight;
             int offset;
-            int paletteWidth;
+            int paletteX;
             int wordWidth;
 
             //表示幅
@@ -253,15 +253,15 @@ namespace SybeVo.Windows.Forms
             offset = (screenHeight - 108 * DisplayExpand) / 4;
             
             // At DisplayExpand 1, take a screen 240 wide with a working area 268 high. Then offset
-            // = (268 - 108) / 4 = 40, paletteWidth = (240 - 144) / 2 = 48 and wordWidth = 144.
+            // = (268 - 108) / 4 = 40, paletteX = (240 - 144) / 2 = 48 and wordWidth = 144.
             // Title and panel are centred and exactly eight cells wide; an odd leftover pixel goes
             // to wordWidth.
-            paletteWidth = ( screenWidth - 16 * 9 * DisplayExpand ) / 2 ;
-            wordWidth = screenWidth - paletteWidth * 2;
+            paletteX = ( screenWidth - 16 * 9 * DisplayExpand ) / 2 ;
+            wordWidth = screenWidth - paletteX * 2;
 
             this.ClientSize = new Size(screenWidth, screenHeight);    // 用紙幅
-            this.PaletteTitle.Bounds = new Rectangle(paletteWidth, offset , wordWidth , 21 * DisplayExpand);
-            this.PalettePanel.Bounds = new Rectangle(paletteWidth, this.PaletteTitle.Bottom , wordWidth, 108 * DisplayExpand);
+            this.PaletteTitle.Bounds = new Rectangle(paletteX, offset , wordWidth , 21 * DisplayExpand);
+            this.PalettePanel.Bounds = new Rectangle(paletteX, this.PaletteTitle.Bottom , wordWidth, 108 * DisplayExpand);
         }
             
 		

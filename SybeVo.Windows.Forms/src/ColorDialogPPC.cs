@@ -142,7 +142,7 @@ namespace SybeVo.Windows.Forms
 			int Disp_Width;
 			int Scr_Height;
 			int y;
-			int Element_X, Element_Width, Element_Height;
+			int Element_X, Element_Width, Element_Y;
 
 			// ***** Get Screen Width *****
 			Disp_Width = Screen.PrimaryScreen.Bounds.Width;
@@ -153,13 +153,13 @@ namespace SybeVo.Windows.Forms
 				// 249 units in all, and the remaining height is split above and below. For
 				// example, with DisplayExpand 1, a 268 working height gives a top of 9, and a 240
 				// width gives X 48 and width 144.
-				Element_Height 	 = (Scr_Height - 249*DisplayExpand)/2;
+				Element_Y		 = (Scr_Height - 249*DisplayExpand)/2;
 				Element_X		 = (Disp_Width - 144*DisplayExpand)/2;
 				Element_Width	 = Disp_Width - Element_X * 2;
 
 				this.ClientSize	= new Size( Disp_Width, Scr_Height );
 
-				this.PaletteTitle.Bounds	= new Rectangle( Element_X, Element_Height                  ,
+				this.PaletteTitle.Bounds	= new Rectangle( Element_X, Element_Y                       ,
 															 Element_Width, 21*DisplayExpand   );
 				this.PalettePanel.Bounds	= new Rectangle( Element_X, this.PaletteTitle.Bottom      ,		
 															 Element_Width, 108*DisplayExpand  );

@@ -58,16 +58,16 @@ namespace SybeVo.Windows.Forms
             int height = Screen.PrimaryScreen.Bounds.Height;
 
             //その他の条件
-            bool flag = false;
+            bool is96Dpi = false;
 
             //画面解像度は96*96
             if (LogicalPixel.Width == 96 && LogicalPixel.Height == 96)
             {
-                flag = true;
+                is96Dpi = true;
             }
 
             // コントロールの拡大率を算定。
-            if ((width > 240 && height > 320 || width > 320 && height > 240) && (!flag))
+            if ((width > 240 && height > 320 || width > 320 && height > 240) && (!is96Dpi))
             // 拡大率を高くする条件
             // 解像度は240*320以上
             // 画面解像度は96*96ではない
